@@ -1,0 +1,316 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using FendeVio.Models;
+using FendeVio.Repo;
+using System.Web.UI;
+using System.Data;
+
+namespace FendeVio.Controllers
+{
+    public class MovieController : Controller
+    {
+        VeltafenEntities dbcontext = new VeltafenEntities();
+      
+        Repository Repo = new Repository();
+        private static int movieId;
+        public ActionResult Index()
+        {
+            return View(Repo.GetMovieList());
+        }
+
+        /*method for add new movie*/
+        public ActionResult NewMovie()
+        {
+            MovieModel model = new MovieModel();
+            var ActorValue = Repo.GetActor();
+            SelectList actorlist = new SelectList(ActorValue, "ActorId", "ActorName");
+            model.ActorName = actorlist;
+            ViewData["Actor"] = actorlist;
+
+            var ProducerValue = Repo.GetProducer();
+            SelectList producerlist = new SelectList(ProducerValue, "ProducerId", "ProducerName");
+            ViewData["Producer"] = producerlist;
+
+            return PartialView(model);
+        }
+        [HttpPost]
+        public ActionResult NewMovie(MovieModel model, HttpPostedFileBase file)
+        {
+            string filename = "";
+            var retResult = -1;
+            var movie = model.MovieName;
+            var year = model.YearOfRelease;
+            var plot = model.Plot;
+            var actorlist = model.actorid;
+            var producer = model.Producerid;
+
+            filename = System.IO.Path.GetFileName(file.FileName);
+            file.SaveAs(Server.MapPath("~/PosterImages/" + filename));
+            var fileName = "PosterImages/" + filename;
+            retResult = Repo.SaveMovie(movie, year, plot, actorlist, producer, filename, fileName);
+
+            if (retResult != -1)
+            {
+
+                HttpContext.Session["Message"] = "Movie created successfully" ;
+                return RedirectToAction("Index");
+            }
+            else
+            {
+                HttpContext.Session["Message"] = "We are sorry for inconvenience cause we will fix as early as possible";
+                return RedirectToAction("Index");
+            }
+
+        }
+
+        /* method for delete a movie*/
+        [HttpPost]
+        public ActionResult Delete()
+        {
+
+            var retResult = Repo.DeleteMovie(movieId);
+            if (retResult == 1)
+            {
+               
+                return RedirectToAction("Index");
+            }
+            else
+            {
+                HttpContext.Session["Message"] = "We are sorry for inconvenience cause we will fix as early as possible";
+                return RedirectToAction("Index");
+            }
+
+        }
+
+        /*method for add new actor*/
+        public ActionResult AddActor()
+        {
+            List<SelectListItem> items = new List<SelectListItem>();
+            items.Add(new SelectListItem { Text = "Male", Value = "1" });
+            items.Add(new SelectListItem { Text = "Female", Value = "2" });
+            SelectList gender = new SelectList(items, "Value", "Text");
+
+            ViewData["Gender"] = gender;
+            return PartialView("AddActor");
+        }
+        [HttpPost]
+        public ActionResult AddActor(ActorModel model)
+        {
+            var retResult = -1;
+            var name=model.ActorName;
+            var date=model.dob;
+            var gender=Convert.ToInt16(model.GenderId);
+            var bio=model.Bio;
+            retResult = Repo.SaveActor(name, date, gender, bio);
+
+
+            if (retResult == 1)
+            {
+                HttpContext.Session["Message"] = "Actor created successfully";
+
+                return RedirectToAction("Index");
+            }
+            else
+            {
+                HttpContext.Session["Message"] = "We are sorry for inconvenience cause we will fix as early as possible";
+                return RedirectToAction("Index");
+            }
+
+        }
+
+        /*method for all details of movie*/
+        public ActionResult AllDetails()
+        {
+            ViewData["MovieList"] = Repo.GetMovieDetails(movieId);
+            ViewData["ActorList"] = Repo.GetActorDetails(movieId);
+            ViewData["ProducerList"] = Repo.GetProducerDetails(movieId);
+            return PartialView();
+        }
+
+        /*Method for add a new producer*/
+        public ActionResult AddProducer()
+        {
+            List<SelectListItem> items = new List<SelectListItem>();
+            items.Add(new SelectListItem { Text = "Male", Value = "1" });
+            items.Add(new SelectListItem { Text = "Female", Value = "2" });
+            SelectList gender = new SelectList(items, "Value", "Text");
+
+            ViewData["Gender"] = gender;
+            return PartialView();
+        }
+        [HttpPost]
+        public ActionResult AddProducer(ProducerModel model)
+        {
+            var retResult = -1;
+            var name = model.ProducerName;
+            var date = model.dob;
+            var gender = Convert.ToInt16(model.GenderId);
+            var bio = model.Bio;
+            retResult = Repo.SaveProducer(name, date, gender, bio);
+
+
+            if (retResult == 1)
+            {
+                HttpContext.Session["Message"] = "Producer created successfully";
+
+                return RedirectToAction("Index");
+            }
+            else
+            {
+                HttpContext.Session["Message"] = "We are sorry for inconvenience cause we will fix as early as possible";
+               return RedirectToAction("Index");
+            }
+
+        }
+
+        /*edit method for movie*/
+        public ActionResult Edit()
+        {
+            int ProducerId=0;
+
+            EditModel model = new EditModel();
+            model.movieid = movieId;
+            //get actor data and multiselect list
+            var ActorValue = Repo.GetActor();
+            var MovieActor = Repo.GetActorByMovie(movieId);
+            MultiSelectList actorlist = new MultiSelectList(ActorValue, "ActorId", "ActorName",MovieActor);
+            model.ActorName = actorlist;
+            ViewData["Actor"] = actorlist;
+
+
+            //get poster
+
+            var image = from t in dbcontext.tblMovies
+                        join tblmi in dbcontext.tblMovieImages on t.ImageId equals tblmi.ImageId
+                        where t.MovieId == movieId
+                        select new
+                        {
+                            Id=tblmi.ImageId,
+                            lFilePath = tblmi.Filpath
+                        };
+            foreach (var image1 in image)
+            {
+                model.Poster = image1.lFilePath;
+                model.PosterId = image1.Id;
+            }
+            //get Producer data and select list
+            var ProducerValue = Repo.GetProducer();
+            var Movie = from t in dbcontext.tblMovies
+                        join p in dbcontext.tblProducers on t.ProducerId equals p.ProducerId
+                        where t.MovieId == movieId
+                        select new
+            {
+                            Id=p.ProducerId,
+                            MovieName = t.Name,
+                            Plot=t.Plot,
+                            YearOfRelease = t.YearOfRelase
+                        };
+            foreach (var Movie1 in Movie.ToList())
+            {
+                ProducerId = Convert.ToInt32( Movie1.Id);
+                model.MovieName = Movie1.MovieName;
+                model.Plot = Movie1.Plot;
+                model.YearOfRelease = String.Format("{0:d}", Convert.ToString(Movie1.YearOfRelease));
+
+            }
+            object selectedItem=(object)ProducerId;
+	        SelectList producerlist = new SelectList(ProducerValue, "ProducerId", "ProducerName",selectedItem);
+            model.ProducerName = producerlist;
+	
+            return PartialView(model);
+        }
+
+
+        /*method for update the changes in the edit window*/
+        [HttpPost]
+        public ActionResult Edit(EditModel model, HttpPostedFileBase file)
+        {
+            try
+            {
+                string filename = "";
+                string location = "";
+                var movie = model.MovieName;
+                var year = model.YearOfRelease;
+                var plot = model.Plot;
+                var actorlist = model.actorid;
+                var producer = model.Producerid;
+                if (model.file != null)
+                {
+                    filename = System.IO.Path.GetFileName(model.file.FileName);
+                }
+                else
+                {
+                    filename = model.Poster.Substring(model.Poster.IndexOf("/") + 1);
+                }
+                if (file != null)
+                {
+                    file.SaveAs(Server.MapPath("~/PosterImages/" + filename));
+                }
+                location = "PosterImages/" + filename;
+
+                //update poster
+                tblMovieImage Image = new tblMovieImage();
+
+                Image = dbcontext.tblMovieImages.Where(x => x.ImageId == model.PosterId).FirstOrDefault();
+                Image.Filpath = location;
+                Image.FileName = filename;
+                UpdateModel(Image);
+                dbcontext.SaveChanges();
+
+
+                //update actors
+                dbcontext.tblMovieActors.Where(x => x.MovieId == model.movieid).ToList().ForEach(dbcontext.tblMovieActors.DeleteObject);
+                dbcontext.SaveChanges();
+                dbcontext.AcceptAllChanges();
+                foreach (var actor in model.actorid)
+                {
+                    tblMovieActor Actor = new tblMovieActor();
+                    Actor.MovieId = model.movieid;
+                    Actor.ActorId = Convert.ToInt32(actor);
+                    dbcontext.tblMovieActors.AddObject(Actor);
+                    dbcontext.SaveChanges();
+                }
+
+                //update movie
+
+                tblMovie movieUpdate = new tblMovie();
+                movieUpdate = dbcontext.tblMovies.Where(x => x.MovieId == model.movieid).FirstOrDefault();
+                movieUpdate.Name = model.MovieName;
+                movieUpdate.ProducerId = model.Producerid;
+                movieUpdate.ImageId = model.PosterId;
+                movieUpdate.Plot = model.Plot;
+                movieUpdate.YearOfRelase =Convert.ToDateTime( model.YearOfRelease);
+                UpdateModel(movieUpdate);
+                dbcontext.SaveChanges();
+
+                HttpContext.Session["Message"] = "Movie has been updated successfully";
+                return RedirectToAction("Index");
+            }
+            catch
+            {
+                
+                HttpContext.Session["Message"] = "We are sorry for inconvenience cause we will fix as early as possible";
+                return RedirectToAction("Index");
+            }
+        }
+      
+      /*method for getting the movie id which is to be edited*/
+        public ActionResult GetMovieId()
+        {
+            movieId = Convert.ToInt16(Request.Params["MovieId"]);
+            
+            return null;
+        }
+
+        /*method for clearing the session message*/
+        public ActionResult SetSession()
+        {
+            HttpContext.Session["Message"] = "";
+            return null;
+
+        }
+    }
+}

@@ -1,0 +1,412 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using FendeVio.Models;
+using System.Collections;
+
+namespace FendeVio.Repo
+{
+    //This is All the database connection Code
+    public class Repository
+    {
+        /// <summary>
+        /// One context lives for the whole Repository instance, so every method shares its tracked
+        /// objects and pending changes.
+        /// </summary>
+        VeltafenEntities dbcontext = new VeltafenEntities();
+
+        #region *Methods*/
+        //****************This page is used for Loading Movie  details In Index Movie Details********/
+
+        public IEnumerable GetMovieList()
+        { 
+            List<FendeVio.Models.MovieModel> list = new List<FendeVio.Models.MovieModel>();          
+            // Inner joins drop any film without a matching producer or image row. Distinct
+            // collapses rows that repeat all seven selected values.
+            var movlist = (from tblm in dbcontext.tblMovies
+                           join tblp in dbcontext.tblProducers
+                          on tblm.ProducerId equals tblp.ProducerId
+                          join tblmi in dbcontext.tblMovieImages
+                          on tblm.ImageId equals tblmi.ImageId
+                          select new { tblm.MovieId, tblm.Name, tblp.ProducerId, tblp.ProducerName, tblmi.Filpath, tblm.Plot, tblm.YearOfRelase }).Distinct().ToList();
+
+            foreach (var item in movlist)
+            {
+
+                var ActorName = "";
+                var ActorNames = "";
+                int movieIdTemp = item.MovieId;
+                MovieModel MovieModel = new MovieModel();
+                MovieModel.movieId = item.MovieId;
+                MovieModel.MovieName = item.Name;
+                MovieModel.Plot = item.Plot;                 
+                MovieModel.YearOfRelease =Convert.ToDateTime(item.YearOfRelase);
+                MovieModel.Producerid = item.ProducerId;
+                MovieModel.ProducerName = item.ProducerName;
+                MovieModel.Poster = item.Filpath;
+
+                // This runs one extra query per film in the outer list.
+                var actlist = (from t in dbcontext.tblMovieActors
+                               join f in dbcontext.tblActors
+                               on t.ActorId equals f.ActorId
+
+                               where t.MovieId == movieIdTemp
+                               select new { f.ActorId, f.ActorName }
+
+                ).ToList();
+
+                foreach (var act in actlist)
+                {
+                    ActorName = act.ActorName;
+                    // Each name is put in front of the ones before it, so the string ends with a
+                    // comma and lists actors in reverse query order. For actors A then B this
+                    // gives "B,A,". A film with no actors leaves allActorName unset.
+                    ActorNames = ActorName + "," + ActorNames;
+                    MovieModel.allActorName = ActorNames;
+                }
+                list.Add(MovieModel);
+            }
+
+
+            return list;
+        }
+
+        /*********This Action is used for Deleteng movie based on movie id*******/
+
+
+        public int DeleteMovie(int MovieId)
+        {
+            // Stays 1 on success even when no rows matched the id.
+            int response = 1;
+          
+            int imgid = 0;
+            try
+            {
+                // The cast links are removed and saved first, before the film row they point to is
+                // deleted.
+                dbcontext.tblMovieActors.Where(x => x.MovieId == MovieId).ToList().ForEach(dbcontext.tblMovieActors.DeleteObject);
+                dbcontext.SaveChanges();
+                dbcontext.AcceptAllChanges();
+
+               var pic =( from t in dbcontext.tblMovies
+                where t.MovieId == MovieId
+                select new { 
+                    t.ImageId 
+                }
+                        );
+               foreach (var item in pic)
+               {
+                   imgid = Convert.ToInt32(item.ImageId);
+               }
+                // The image id was read above before this delete, because the film row holding it
+                // is gone after this save.
+                dbcontext.tblMovies.Where(x => x.MovieId == MovieId).ToList().ForEach(dbcontext.tblMovies.DeleteObject);
+                dbcontext.SaveChanges();
+                dbcontext.AcceptAllChanges();
+                // If no film matched, imgid is still 0 and this removes only images whose id is 0.
+                dbcontext.tblMovieImages.Where(x => x.ImageId == imgid).ToList().ForEach(dbcontext.tblMovieImages.DeleteObject);
+                dbcontext.SaveChanges();
+                dbcontext.AcceptAllChanges();
+                
+                    
+            }
+            catch
+            {
+                // Every save above commits on its own, so a failure part way leaves the earlier
+                // deletes in place while the caller gets -1.
+                response = -1;
+            }
+            return response;
+        }
+
+
+        /*************************Action which
+         * is used for getting  list of actor against movies.This Action is being used in Details Page********************************/
+
+
+        public IEnumerable GetActorDetails(int MovieId)
+        {
+
+            var ActorSex = "";
+            List<FendeVio.Models.ActorModel> actorlist = new List<ActorModel>();
+          
+            var list = (from t in dbcontext.tblMovieActors
+                        join f in dbcontext.tblActors
+                        on t.ActorId equals f.ActorId
+                        where t.MovieId == MovieId
+                        select new
+                        {
+                            f.ActorName,
+                            f.DOB,
+                            f.Sex,
+                            f.Bio
+
+                        }).ToList();
+            foreach (var item in list)
+            {
+                ActorModel am = new ActorModel();
+                // Sex holds the gender id stored by SaveActor. Any nonzero value shows as Male and
+                // zero shows as Female.
+                if (Convert.ToBoolean(item.Sex))
+                {
+                    ActorSex = "Male";
+                }
+                else
+                {
+                    ActorSex = "Female";
+                }
+                am.ActorName = item.ActorName;
+                am.dob = Convert.ToDateTime(item.DOB);
+                am.Bio = item.Bio;
+                am.ActorSex = ActorSex;
+                actorlist.Add(am);
+            }
+
+            IEnumerable ilist = actorlist;
+            return ilist;
+        }
+
+     /*************************Action which is used for getting  list of Movies against movie ids.This Action is being used in Details Page********************************/
+
+        public IEnumerable GetMovieDetails(int MovieId)
+        {
+
+
+            // The inner join means a film with no matching image row yields an empty list.
+            var list = (from t in dbcontext.tblMovies
+                        join tblmi in dbcontext.tblMovieImages
+                        on t.ImageId equals tblmi.ImageId
+
+                        where t.MovieId == MovieId
+                        select new
+                        {
+                            t.Name,
+                            t.YearOfRelase,
+                            t.Plot,
+                            tblmi.Filpath
+
+                        }).ToList();
+
+            List<FendeVio.Models.MovieModel> movielist = new List<FendeVio.Models.MovieModel>();
+            foreach (var item in list)
+            {
+
+                MovieModel MovieModel = new MovieModel();
+                MovieModel.MovieName = item.Name;
+                MovieModel.YearOfRelease = Convert.ToDateTime(item.YearOfRelase);
+                MovieModel.Plot = item.Plot;
+                MovieModel.Poster = item.Filpath;
+                movielist.Add(MovieModel);
+            }
+
+
+            IEnumerable ilist = movielist;
+            return ilist;
+        }
+
+        /*************************This action is used for getting list of  gender*************************/
+
+        public IEnumerable GetGender()
+        {
+
+            // The query is not run here. It runs against the shared context each time the caller
+            // enumerates it.
+            var list = (from t in dbcontext.tblGenders
+                        select new
+                        {
+                            t.GenderId,
+                            t.Gender
+                        });
+            return list;
+
+        }
+   /*************************This action is used for getting list of  actors*************************/
+
+        public IEnumerable GetActor()
+        {
+            // Deferred like GetGender, so the query runs when enumerated, sorted by name.
+            var list = (from t in dbcontext.tblActors
+                        orderby t.ActorName
+                        select new
+                        {
+                            t.ActorId,
+                            t.ActorName
+                        });
+
+            return list;
+        }
+
+   /*************************This action is used for getting list of  actors against movie ids*************************/
+
+        public IEnumerable GetActorByMovie(int MovieId)
+        {
+
+            var templist = (from t in dbcontext.tblMovieActors
+                            where t.MovieId == MovieId
+                            select new
+                            {
+                                t.ActorId
+
+                            });
+
+            int actorid;
+            ArrayList arraylist = new ArrayList();
+            // Enumerating the query here runs it once and copies the ids into a list of boxed
+            // ints.
+            foreach (var item in templist)
+            {
+                actorid = Convert.ToInt32(item.ActorId);
+                arraylist.Add(actorid);
+            }
+            IEnumerable ilist = arraylist;
+            return ilist;
+        }
+   /*************************This action is used for getting list of Producer*************************/
+
+        public IEnumerable GetProducer()
+        {
+
+            // Deferred query, sorted by producer name, run when the caller enumerates it.
+            var list = (from t in dbcontext.tblProducers
+                        orderby t.ProducerName
+                        select new
+                        {
+                            t.ProducerId,
+                            t.ProducerName
+                        });
+
+            return list;
+        }
+
+   /*************************This action is used for getting list of Image path against movie id*************************/
+
+           public IEnumerable GetImageByMovie(int MovieId)
+           {
+               EditModel emodel =new EditModel();
+
+               // Deferred query. It yields nothing when the film has no matching image row.
+               var list = (from t in dbcontext.tblMovies
+                
+                           join tblmi in dbcontext.tblMovieImages
+                           on t.ImageId equals tblmi.ImageId
+                           where t.MovieId == MovieId
+                           select new {   
+                            tblmi.ImageId,
+                            tblmi.Filpath}
+
+                       );
+
+            
+               return list;
+               
+           }
+
+/*************************This action is used for saving Movie Details*************************/
+
+           public int SaveMovie(string movieName, DateTime yearOfRelease, string plot, List<int> actorId,int producerId,string fileName, string filePathToSave)
+           {
+               int response;
+               try
+               {
+                   tblMovieImage img = new tblMovieImage();
+                   img.Filpath = filePathToSave;
+                   img.FileName = fileName;
+                   dbcontext.tblMovieImages.AddObject(img);
+                   // The image is saved first so its generated ImageId can be set on the film
+                   // below.
+                   dbcontext.SaveChanges();
+
+                   tblMovie item = new tblMovie();
+                   item.Name = movieName;
+                   item.YearOfRelase = yearOfRelease;
+                   item.Plot = plot;
+                   item.ProducerId = Convert.ToInt32(producerId);
+                   item.ImageId = img.ImageId;
+                   dbcontext.tblMovies.AddObject(item);
+                   // The film is saved here so item.MovieId holds its generated key before the
+                   // cast links are built.
+                   dbcontext.SaveChanges();
+
+                   foreach (var act in actorId)
+                   {
+                       tblMovieActor obj = new tblMovieActor();
+                       obj.MovieId = item.MovieId;
+                       obj.ActorId = Convert.ToInt32(act);
+               
+                       dbcontext.tblMovieActors.AddObject(obj);
+
+                   }
+
+                   // Only the cast link insert is counted, so this is the number of actors saved.
+                   // An empty actorId list returns 0 even though the film and image were stored.
+                   response = dbcontext.SaveChanges();
+               }
+               catch
+               {
+                   // Image and film saves that already ran are not undone when the cast save
+                   // fails.
+                   response = -1;
+               }
+               return response;  
+
+           }
+
+ /*************************This action is used for saving Actor Details*************************/
+
+           public int SaveActor(string actorName, DateTime dateOfBirth, int genderId,  string bio)
+           {
+               int response;
+               try
+               {
+                   tblActor item = new tblActor();
+                   item.ActorName = actorName;
+                   item.DOB = dateOfBirth;
+                   // The gender id is stored as given, and GetActorDetails later reads zero as
+                   // Female and anything else as Male.
+                   item.Sex = Convert.ToInt32(genderId);
+                
+                   item.Bio = bio;
+                   dbcontext.tblActors.AddObject(item);
+                   // SaveChanges returns the number of rows written, so a successful insert gives
+                   // 1 and any failure gives -1.
+                   response = dbcontext.SaveChanges();
+               }
+               catch
+               {
+                   response = -1;
+               }
+               return response;
+           }
+/*************************This action is used for saving producer Details*************************/
+
+           public int SaveProducer(string producerName, DateTime dateOfBirth, int genderId,  string bio)
+           {
+               int response;
+               try
+               {
+                   tblProducer item = new tblProducer();
+                   item.ProducerName = producerName;
+                   item.DOB = dateOfBirth;
+                   // The gender id is stored as given in Sex, the same way as for actors.
+                   item.Sex = Convert.ToInt32(genderId);
+        
+                   item.Bio = bio;
+                   dbcontext.tblProducers.AddObject(item);
+                    // Same convention as SaveActor: 1 for a saved row and -1 on any exception.
+                    response=dbcontext.SaveChanges();
+               }
+               catch
+               {
+                   response = -1;
+               }
+               return response;
+           }
+
+
+
+
+
+        #endregion*Methods*/
+    }
+}
