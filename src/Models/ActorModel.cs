@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
 using System.Web.Security;
 using FendeVio.Controllers;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace FendeVio.Models
 {

@@ -1,10 +1,20 @@
 using System;
 using System.ComponentModel;
-using System.Data.EntityClient;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
+
+[assembly: EdmSchemaAttribute()]
+#region EDM Relationship Metadata
+[assembly: EdmRelationshipAttribute("VeltafenModel", "FK_tblActor_tblGender", "tblGender", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(FendeVio.Models.tblGender), "tblActor", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(FendeVio.Models.tblActor), true)]
+[assembly: EdmRelationshipAttribute("VeltafenModel", "FK_tblProducer_tblGender", "tblGender", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(FendeVio.Models.tblGender), "tblProducer", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(FendeVio.Models.tblProducer), true)]
+[assembly: EdmRelationshipAttribute("VeltafenModel", "FK_tblMovie_tblMovieImage", "tblMovieImage", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(FendeVio.Models.tblMovieImage), "tblMovie", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(FendeVio.Models.tblMovie), true)]
+[assembly: EdmRelationshipAttribute("VeltafenModel", "FK_tblMovie_tblProducer", "tblProducer", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(FendeVio.Models.tblProducer), "tblMovie", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(FendeVio.Models.tblMovie), true)]
+[assembly: EdmRelationshipAttribute("VeltafenModel", "FK_tblMovieActor_tblActor", "tblActor", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(FendeVio.Models.tblActor), "tblMovieActor", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(FendeVio.Models.tblMovieActor), true)]
+[assembly: EdmRelationshipAttribute("VeltafenModel", "FK_tblMovieActor_tblMovie", "tblMovie", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(FendeVio.Models.tblMovie), "tblMovieActor", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(FendeVio.Models.tblMovieActor), true)]
+#endregion
 
 namespace FendeVio.Models
 {

@@ -167,6 +167,39 @@ namespace FendeVio.Repo
             return ilist;
         }
 
+        /*************************Action which is used for getting the producer of a movie.This Action is being used in Details Page********************************/
+
+        public IEnumerable GetProducerDetails(int MovieId)
+        {
+            List<FendeVio.Models.ProducerModel> producerlist = new List<ProducerModel>();
+
+            var list = (from t in dbcontext.tblMovies
+                        join p in dbcontext.tblProducers
+                        on t.ProducerId equals p.ProducerId
+                        where t.MovieId == MovieId
+                        select new
+                        {
+                            p.ProducerName,
+                            p.DOB,
+                            p.Sex,
+                            p.Bio
+
+                        }).ToList();
+            foreach (var item in list)
+            {
+                ProducerModel pm = new ProducerModel();
+                // Sex holds the gender id stored by SaveProducer: 1 is Male and 2 is Female.
+                pm.ProducerSex = item.Sex == 1 ? "Male" : "Female";
+                pm.ProducerName = item.ProducerName;
+                pm.dob = Convert.ToDateTime(item.DOB);
+                pm.Bio = item.Bio;
+                producerlist.Add(pm);
+            }
+
+            IEnumerable ilist = producerlist;
+            return ilist;
+        }
+
      /*************************Action which is used for getting  list of Movies against movie ids.This Action is being used in Details Page********************************/
 
         public IEnumerable GetMovieDetails(int MovieId)
