@@ -128,6 +128,23 @@ namespace FendeVio.Tests
             Assert.Equal(new DateTime(1960, 1, 2), producer.dob);
         }
 
+        [Fact]
+        public void AllDetailsShowsEachActorAndTheProducerWithTheSexChosenInTheForm()
+        {
+            context.Controller().AddActor(new ActorModel { ActorName = "Ann Actor", GenderId = 2, dob = new DateTime(1970, 3, 4), Bio = "Acts" });
+            context.Controller().AddActor(new ActorModel { ActorName = "Bob Actor", GenderId = 1, dob = new DateTime(1971, 5, 6), Bio = "Acts too" });
+            context.Controller().AddProducer(new ProducerModel { ProducerName = "Pia Producer", GenderId = 2, dob = new DateTime(1960, 1, 2), Bio = "Makes films" });
+            new Repository().SaveMovie("First Film", new DateTime(2001, 7, 8), "A plot", new List<int> { 1, 2 }, 1, "first.jpg", "PosterImages/first.jpg");
+
+            ChooseMovie(1);
+            var details = (PartialViewResult)context.Controller().AllDetails();
+
+            var actors = ((IEnumerable<ActorModel>)details.ViewData["ActorList"]).ToDictionary(a => a.ActorName, a => a.ActorSex);
+            Assert.Equal("Female", actors["Ann Actor"]);
+            Assert.Equal("Male", actors["Bob Actor"]);
+            Assert.Equal("Female", ((IEnumerable<ProducerModel>)details.ViewData["ProducerList"]).Single().ProducerSex);
+        }
+
         /// <summary>
         /// The Edit form of the chosen movie as the browser posts it back, with the changes made.
         /// </summary>

@@ -146,9 +146,8 @@ namespace FendeVio.Repo
             foreach (var item in list)
             {
                 ActorModel am = new ActorModel();
-                // Sex holds the gender id stored by SaveActor. Any nonzero value shows as Male and
-                // zero shows as Female.
-                if (Convert.ToBoolean(item.Sex))
+                // Sex holds the gender id stored by SaveActor: 1 is Male and 2 is Female.
+                if (item.Sex == 1)
                 {
                     ActorSex = "Male";
                 }
@@ -395,8 +394,8 @@ namespace FendeVio.Repo
                    tblActor item = new tblActor();
                    item.ActorName = actorName;
                    item.DOB = dateOfBirth;
-                   // The gender id is stored as given, and GetActorDetails later reads zero as
-                   // Female and anything else as Male.
+                   // The gender id is stored as given, and GetActorDetails later reads 1 as Male
+                   // and 2 as Female.
                    item.Sex = Convert.ToInt32(genderId);
                 
                    item.Bio = bio;
