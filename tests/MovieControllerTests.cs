@@ -116,6 +116,9 @@ namespace FendeVio.Tests
             new Repository().SaveMovie("Other Film", new DateTime(2002, 1, 1), "Other plot", new List<int> { 3 }, 2, "other.jpg", "PosterImages/other.jpg");
 
             ChooseMovie(1);
+            var otherUser = new FakeHttpContext(root);
+            otherUser.Request.Params["MovieId"] = "2";
+            otherUser.Controller().GetMovieId();
             var details = (PartialViewResult)context.Controller().AllDetails();
 
             var movie = ((IEnumerable<MovieModel>)details.ViewData["MovieList"]).Single();

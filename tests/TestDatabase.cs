@@ -3,7 +3,7 @@ using System.Data.SQLite;
 using System.IO;
 using Xunit;
 
-// Every test makes its own database, and MovieController keeps the chosen movie in a static field.
+// Every test makes its own database, which the process-wide |DataDirectory| names.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace FendeVio.Tests

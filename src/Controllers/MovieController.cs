@@ -15,7 +15,12 @@ namespace FendeVio.Controllers
         VeltafenEntities dbcontext = new VeltafenEntities();
       
         Repository Repo = new Repository();
-        private static int movieId;
+        /*the movie chosen by GetMovieId, kept in each user's own session*/
+        private int movieId
+        {
+            get { return Convert.ToInt32(HttpContext.Session["MovieId"]); }
+            set { HttpContext.Session["MovieId"] = value; }
+        }
         public ActionResult Index()
         {
             return View(Repo.GetMovieList());
@@ -300,7 +305,7 @@ namespace FendeVio.Controllers
       /*method for getting the movie id which is to be edited*/
         public ActionResult GetMovieId()
         {
-            movieId = Convert.ToInt16(Request.Params["MovieId"]);
+            movieId = Convert.ToInt32(Request.Params["MovieId"]);
             
             return null;
         }
