@@ -206,6 +206,7 @@ namespace FendeVio.Tests
             {
                 m.MovieName = "Renamed Film";
                 m.YearOfRelease = "not a date";
+                m.actorid = new List<int> { 3 };
                 m.Producerid = 2;
             }, out form);
 
@@ -216,6 +217,8 @@ namespace FendeVio.Tests
             Assert.Equal("First Film", movie.MovieName);
             Assert.Equal(new DateTime(2001, 7, 8), movie.YearOfRelease);
             Assert.Equal("Pia Producer", movie.ProducerName);
+            Assert.Contains("Ann Actor,", movie.allActorName);
+            Assert.Contains("Bob Actor,", movie.allActorName);
         }
 
         [Fact]

@@ -233,8 +233,12 @@ namespace FendeVio.Controllers
         [HttpPost]
         public ActionResult Edit(EditModel model, HttpPostedFileBase file)
         {
+            IDbTransaction transaction = null;
             try
             {
+                // Every save below runs in this transaction, so a step that fails leaves the movie as it was.
+                dbcontext.Connection.Open();
+                transaction = dbcontext.Connection.BeginTransaction();
                 string filename = "";
                 string location = "";
                 var movie = model.MovieName;
@@ -290,13 +294,17 @@ namespace FendeVio.Controllers
                 movieUpdate.YearOfRelase =Convert.ToDateTime( model.YearOfRelease);
                 UpdateModel(movieUpdate);
                 dbcontext.SaveChanges();
+                transaction.Commit();
 
                 HttpContext.Session["Message"] = "Movie has been updated successfully";
                 return RedirectToAction("Index");
             }
             catch
             {
-                
+                if (transaction != null)
+                {
+                    transaction.Rollback();
+                }
                 HttpContext.Session["Message"] = "We are sorry for inconvenience cause we will fix as early as possible";
                 return RedirectToAction("Index");
             }

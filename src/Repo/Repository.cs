@@ -81,8 +81,12 @@ namespace FendeVio.Repo
             int response = 1;
           
             int imgid = 0;
+            System.Data.Common.DbTransaction transaction = null;
             try
             {
+                // The three deletes run in one transaction, committed only when all of them succeed.
+                dbcontext.Connection.Open();
+                transaction = dbcontext.Connection.BeginTransaction();
                 // The cast links are removed and saved first, before the film row they point to is
                 // deleted.
                 dbcontext.tblMovieActors.Where(x => x.MovieId == MovieId).ToList().ForEach(dbcontext.tblMovieActors.DeleteObject);
@@ -108,15 +112,19 @@ namespace FendeVio.Repo
                 dbcontext.tblMovieImages.Where(x => x.ImageId == imgid).ToList().ForEach(dbcontext.tblMovieImages.DeleteObject);
                 dbcontext.SaveChanges();
                 dbcontext.AcceptAllChanges();
+                transaction.Commit();
                 
                     
             }
             catch
             {
-                // Every save above commits on its own, so a failure part way leaves the earlier
-                // deletes in place while the caller gets -1.
+                if (transaction != null)
+                {
+                    transaction.Rollback();
+                }
                 response = -1;
             }
+            dbcontext.Connection.Close();
             return response;
         }
 
@@ -339,8 +347,12 @@ namespace FendeVio.Repo
            public int SaveMovie(string movieName, DateTime yearOfRelease, string plot, List<int> actorId,int producerId,string fileName, string filePathToSave)
            {
                int response;
+               System.Data.Common.DbTransaction transaction = null;
                try
                {
+                   // The three saves run in one transaction, committed only when all of them succeed.
+                   dbcontext.Connection.Open();
+                   transaction = dbcontext.Connection.BeginTransaction();
                    tblMovieImage img = new tblMovieImage();
                    img.Filpath = filePathToSave;
                    img.FileName = fileName;
@@ -373,13 +385,18 @@ namespace FendeVio.Repo
                    // Only the cast link insert is counted, so this is the number of actors saved.
                    // An empty actorId list returns 0 even though the film and image were stored.
                    response = dbcontext.SaveChanges();
+                   transaction.Commit();
                }
                catch
                {
-                   // Image and film saves that already ran are not undone when the cast save
-                   // fails.
+                   // The image and film saves are undone with the cast save that failed.
+                   if (transaction != null)
+                   {
+                       transaction.Rollback();
+                   }
                    response = -1;
                }
+               dbcontext.Connection.Close();
                return response;  
 
            }
