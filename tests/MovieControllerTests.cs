@@ -70,23 +70,43 @@ namespace FendeVio.Tests
             Assert.Contains("Bob Actor,", movie.allActorName);
         }
 
+        MovieModel NewMovieForm(string name)
+        {
+            return new MovieModel { MovieName = name, YearOfRelease = new DateTime(2020, 2, 3), Plot = "New plot", actorid = new List<int> { 2, 3 }, Producerid = 2 };
+        }
+
         [Fact]
         public void NewMovieSavesTheUploadedPosterAndListsTheMovie()
         {
             SaveFirstFilm();
-            var model = new MovieModel { MovieName = "New Film", YearOfRelease = new DateTime(2020, 2, 3), Plot = "New plot", actorid = new List<int> { 2, 3 }, Producerid = 2 };
 
-            var result = (RedirectToRouteResult)context.Controller().NewMovie(model, new FakePostedFile("new.png", new byte[] { 1, 2, 3 }));
+            var result = (RedirectToRouteResult)context.Controller().NewMovie(NewMovieForm("New Film"), new FakePostedFile("new.png", new byte[] { 1, 2, 3 }));
+            context.Controller().NewMovie(NewMovieForm("Same Poster Name"), new FakePostedFile("new.png", new byte[] { 4 }));
 
             Assert.Equal("Index", result.RouteValues["action"]);
             Assert.Equal("Movie created successfully", Message);
-            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(root, "PosterImages", "new.png")));
             var movie = Movies().Single(m => m.MovieName == "New Film");
-            Assert.Equal("PosterImages/new.png", movie.Poster);
+            Assert.EndsWith(".png", movie.Poster);
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(root, movie.Poster)));
+            Assert.Equal(new byte[] { 4 }, File.ReadAllBytes(Path.Combine(root, Movies().Single(m => m.MovieName == "Same Poster Name").Poster)));
             Assert.Equal("Per Producer", movie.ProducerName);
             Assert.Equal(new DateTime(2020, 2, 3), movie.YearOfRelease);
             Assert.Contains("Bob Actor,", movie.allActorName);
             Assert.Contains("Cid Actor,", movie.allActorName);
+        }
+
+        [Fact]
+        public void NewMovieWithoutAnImagePosterIsRefused()
+        {
+            SaveFirstFilm();
+
+            context.Controller().NewMovie(NewMovieForm("No Poster"), null);
+            Assert.Equal("We are sorry for inconvenience cause we will fix as early as possible", Message);
+            context.Controller().NewMovie(NewMovieForm("Text Poster"), new FakePostedFile("notes.txt", new byte[] { 1 }));
+
+            Assert.Equal("We are sorry for inconvenience cause we will fix as early as possible", Message);
+            Assert.Equal(new[] { "First Film" }, Movies().Select(m => m.MovieName));
+            Assert.Empty(Directory.GetFiles(Path.Combine(root, "PosterImages")));
         }
 
         [Fact]
@@ -197,7 +217,7 @@ namespace FendeVio.Tests
         }
 
         [Fact]
-        public void EditWithAYearThatIsNotADateLeavesTheMovieAsItWas()
+        public void EditWithAYearThatIsNotADateOrAPosterThatIsNotAnImageLeavesTheMovieAsItWas()
         {
             SaveFirstFilm();
             ChooseMovie(1);
@@ -209,8 +229,11 @@ namespace FendeVio.Tests
                 m.actorid = new List<int> { 3 };
                 m.Producerid = 2;
             }, out form);
-
             context.Controller(form).Edit(model, null);
+            Assert.Equal("We are sorry for inconvenience cause we will fix as early as possible", Message);
+            model = EditForm(m => m.file = new FakePostedFile("notes.txt", new byte[] { 1 }), out form);
+
+            context.Controller(form).Edit(model, model.file);
 
             Assert.Equal("We are sorry for inconvenience cause we will fix as early as possible", Message);
             var movie = Movies().Single();
@@ -219,6 +242,8 @@ namespace FendeVio.Tests
             Assert.Equal("Pia Producer", movie.ProducerName);
             Assert.Contains("Ann Actor,", movie.allActorName);
             Assert.Contains("Bob Actor,", movie.allActorName);
+            Assert.Equal("PosterImages/first.jpg", movie.Poster);
+            Assert.Empty(Directory.GetFiles(Path.Combine(root, "PosterImages")));
         }
 
         [Fact]

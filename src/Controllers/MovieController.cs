@@ -52,10 +52,13 @@ namespace FendeVio.Controllers
             var actorlist = model.actorid;
             var producer = model.Producerid;
 
-            filename = System.IO.Path.GetFileName(file.FileName);
-            file.SaveAs(Server.MapPath("~/PosterImages/" + filename));
-            var fileName = "PosterImages/" + filename;
-            retResult = Repo.SaveMovie(movie, year, plot, actorlist, producer, filename, fileName);
+            filename = PosterFileName(file);
+            if (filename != null)
+            {
+                file.SaveAs(Server.MapPath("~/PosterImages/" + filename));
+                var fileName = "PosterImages/" + filename;
+                retResult = Repo.SaveMovie(movie, year, plot, actorlist, producer, filename, fileName);
+            }
 
             if (retResult != -1)
             {
@@ -248,7 +251,11 @@ namespace FendeVio.Controllers
                 var producer = model.Producerid;
                 if (model.file != null)
                 {
-                    filename = System.IO.Path.GetFileName(model.file.FileName);
+                    filename = PosterFileName(model.file);
+                    if (filename == null)
+                    {
+                        throw new ArgumentException("The poster is not an image");
+                    }
                 }
                 else
                 {
@@ -316,6 +323,18 @@ namespace FendeVio.Controllers
             movieId = Convert.ToInt32(Request.Params["MovieId"]);
             
             return null;
+        }
+
+        /*method for the name a poster upload is saved under: null unless it is an image, else a new name of
+          its own, so no upload can be run by the server or overwrite another movie's poster*/
+        private static string PosterFileName(HttpPostedFileBase file)
+        {
+            var extension = file == null ? "" : System.IO.Path.GetExtension(file.FileName).ToLowerInvariant();
+            if (!new[] { ".jpg", ".jpeg", ".png", ".gif", ".bmp", ".webp" }.Contains(extension))
+            {
+                return null;
+            }
+            return Guid.NewGuid().ToString("N") + extension;
         }
 
         /*method for clearing the session message*/
