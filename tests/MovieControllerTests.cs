@@ -66,8 +66,7 @@ namespace FendeVio.Tests
             Assert.Equal("First Film", movie.MovieName);
             Assert.Equal("Pia Producer", movie.ProducerName);
             Assert.Equal("PosterImages/first.jpg", movie.Poster);
-            Assert.Contains("Ann Actor,", movie.allActorName);
-            Assert.Contains("Bob Actor,", movie.allActorName);
+            Assert.Contains(movie.allActorName, new[] { "Ann Actor,Bob Actor", "Bob Actor,Ann Actor" });
         }
 
         MovieModel NewMovieForm(string name)
@@ -91,8 +90,7 @@ namespace FendeVio.Tests
             Assert.Equal(new byte[] { 4 }, File.ReadAllBytes(Path.Combine(root, Movies().Single(m => m.MovieName == "Same Poster Name").Poster)));
             Assert.Equal("Per Producer", movie.ProducerName);
             Assert.Equal(new DateTime(2020, 2, 3), movie.YearOfRelease);
-            Assert.Contains("Bob Actor,", movie.allActorName);
-            Assert.Contains("Cid Actor,", movie.allActorName);
+            Assert.Contains(movie.allActorName, new[] { "Bob Actor,Cid Actor", "Cid Actor,Bob Actor" });
         }
 
         [Fact]
@@ -210,7 +208,7 @@ namespace FendeVio.Tests
             Assert.Equal("Movie has been updated successfully", Message);
             var movie = Movies().Single();
             Assert.Equal("Renamed Film", movie.MovieName);
-            Assert.Equal("Cid Actor,", movie.allActorName);
+            Assert.Equal("Cid Actor", movie.allActorName);
             Assert.Equal("Per Producer", movie.ProducerName);
             Assert.Equal("PosterImages/first.jpg", movie.Poster);
             Assert.Equal(new DateTime(2001, 7, 8), movie.YearOfRelease);
@@ -240,8 +238,7 @@ namespace FendeVio.Tests
             Assert.Equal("First Film", movie.MovieName);
             Assert.Equal(new DateTime(2001, 7, 8), movie.YearOfRelease);
             Assert.Equal("Pia Producer", movie.ProducerName);
-            Assert.Contains("Ann Actor,", movie.allActorName);
-            Assert.Contains("Bob Actor,", movie.allActorName);
+            Assert.Contains(movie.allActorName, new[] { "Ann Actor,Bob Actor", "Bob Actor,Ann Actor" });
             Assert.Equal("PosterImages/first.jpg", movie.Poster);
             Assert.Empty(Directory.GetFiles(Path.Combine(root, "PosterImages")));
         }

@@ -59,10 +59,9 @@ namespace FendeVio.Repo
                 foreach (var act in actlist)
                 {
                     ActorName = act.ActorName;
-                    // Each name is put in front of the ones before it, so the string ends with a
-                    // comma and lists actors in reverse query order. For actors A then B this
-                    // gives "B,A,". A film with no actors leaves allActorName unset.
-                    ActorNames = ActorName + "," + ActorNames;
+                    // The names are joined with commas in query order: actors A then B give "A,B".
+                    // A film with no actors leaves allActorName unset.
+                    ActorNames = ActorNames == "" ? ActorName : ActorNames + "," + ActorName;
                     MovieModel.allActorName = ActorNames;
                 }
                 list.Add(MovieModel);
