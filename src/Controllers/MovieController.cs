@@ -112,7 +112,7 @@ namespace FendeVio.Controllers
             var date=model.dob;
             var gender=Convert.ToInt16(model.GenderId);
             var bio=model.Bio;
-            retResult = Repo.SaveActor(name, date, gender, bio);
+            retResult = ModelState.IsValid ? Repo.SaveActor(name, date, gender, bio) : -1;
 
 
             if (retResult == 1)
@@ -157,7 +157,7 @@ namespace FendeVio.Controllers
             var date = model.dob;
             var gender = Convert.ToInt16(model.GenderId);
             var bio = model.Bio;
-            retResult = Repo.SaveProducer(name, date, gender, bio);
+            retResult = ModelState.IsValid ? Repo.SaveProducer(name, date, gender, bio) : -1;
 
 
             if (retResult == 1)
