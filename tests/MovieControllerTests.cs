@@ -50,10 +50,11 @@ namespace FendeVio.Tests
             repo.SaveMovie("First Film", new DateTime(2001, 7, 8), "A plot", new List<int> { 1, 2 }, 1, "first.jpg", "PosterImages/first.jpg");
         }
 
-        void ChooseMovie(int movieId)
+        void ChooseMovie(int movieId, FakeHttpContext user = null)
         {
-            context.Request.Params["MovieId"] = movieId.ToString();
-            Assert.Null(context.Controller().GetMovieId());
+            user = user ?? context;
+            user.Request.Params["MovieId"] = movieId.ToString();
+            Assert.Null(user.Controller().GetMovieId());
         }
 
         [Fact]
@@ -134,9 +135,7 @@ namespace FendeVio.Tests
             new Repository().SaveMovie("Other Film", new DateTime(2002, 1, 1), "Other plot", new List<int> { 3 }, 2, "other.jpg", "PosterImages/other.jpg");
 
             ChooseMovie(1);
-            var otherUser = new FakeHttpContext(root);
-            otherUser.Request.Params["MovieId"] = "2";
-            otherUser.Controller().GetMovieId();
+            ChooseMovie(2, new FakeHttpContext(root));
             var details = (PartialViewResult)context.Controller().AllDetails();
 
             var movie = ((IEnumerable<MovieModel>)details.ViewData["MovieList"]).Single();
