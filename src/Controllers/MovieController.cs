@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.Mvc;
 using FendeVio.Models;
 using FendeVio.Repo;
-using System.Web.UI;
 using System.Data;
 
 namespace FendeVio.Controllers
@@ -44,20 +43,13 @@ namespace FendeVio.Controllers
         [HttpPost]
         public ActionResult NewMovie(MovieModel model, HttpPostedFileBase file)
         {
-            string filename = "";
             var retResult = -1;
-            var movie = model.MovieName;
-            var year = model.YearOfRelease;
-            var plot = model.Plot;
-            var actorlist = model.actorid;
-            var producer = model.Producerid;
-
-            filename = PosterFileName(file);
+            var filename = PosterFileName(file);
             if (filename != null)
             {
                 file.SaveAs(Server.MapPath("~/PosterImages/" + filename));
-                var fileName = "PosterImages/" + filename;
-                retResult = Repo.SaveMovie(movie, year, plot, actorlist, producer, filename, fileName);
+                var filePath = "PosterImages/" + filename;
+                retResult = Repo.SaveMovie(model.MovieName, model.YearOfRelease, model.Plot, model.actorid, model.Producerid, filename, filePath);
             }
 
             if (retResult != -1)
@@ -107,12 +99,8 @@ namespace FendeVio.Controllers
         [HttpPost]
         public ActionResult AddActor(ActorModel model)
         {
-            var retResult = -1;
-            var name=model.ActorName;
-            var date=model.dob;
             var gender=Convert.ToInt16(model.GenderId);
-            var bio=model.Bio;
-            retResult = ModelState.IsValid ? Repo.SaveActor(name, date, gender, bio) : -1;
+            var retResult = ModelState.IsValid ? Repo.SaveActor(model.ActorName, model.dob, gender, model.Bio) : -1;
 
 
             if (retResult == 1)
@@ -152,12 +140,8 @@ namespace FendeVio.Controllers
         [HttpPost]
         public ActionResult AddProducer(ProducerModel model)
         {
-            var retResult = -1;
-            var name = model.ProducerName;
-            var date = model.dob;
             var gender = Convert.ToInt16(model.GenderId);
-            var bio = model.Bio;
-            retResult = ModelState.IsValid ? Repo.SaveProducer(name, date, gender, bio) : -1;
+            var retResult = ModelState.IsValid ? Repo.SaveProducer(model.ProducerName, model.dob, gender, model.Bio) : -1;
 
 
             if (retResult == 1)
@@ -218,14 +202,13 @@ namespace FendeVio.Controllers
                         };
             foreach (var Movie1 in Movie.ToList())
             {
-                ProducerId = Convert.ToInt32( Movie1.Id);
+                ProducerId = Movie1.Id;
                 model.MovieName = Movie1.MovieName;
                 model.Plot = Movie1.Plot;
                 model.YearOfRelease = String.Format("{0:d}", Convert.ToString(Movie1.YearOfRelease));
 
             }
-            object selectedItem=(object)ProducerId;
-	        SelectList producerlist = new SelectList(ProducerValue, "ProducerId", "ProducerName",selectedItem);
+	        SelectList producerlist = new SelectList(ProducerValue, "ProducerId", "ProducerName",ProducerId);
             model.ProducerName = producerlist;
 	
             return PartialView(model);
@@ -242,13 +225,7 @@ namespace FendeVio.Controllers
                 // Every save below runs in this transaction, so a step that fails leaves the movie as it was.
                 dbcontext.Connection.Open();
                 transaction = dbcontext.Connection.BeginTransaction();
-                string filename = "";
-                string location = "";
-                var movie = model.MovieName;
-                var year = model.YearOfRelease;
-                var plot = model.Plot;
-                var actorlist = model.actorid;
-                var producer = model.Producerid;
+                string filename;
                 if (model.file != null)
                 {
                     filename = PosterFileName(model.file);
@@ -265,12 +242,10 @@ namespace FendeVio.Controllers
                 {
                     file.SaveAs(Server.MapPath("~/PosterImages/" + filename));
                 }
-                location = "PosterImages/" + filename;
+                var location = "PosterImages/" + filename;
 
                 //update poster
-                tblMovieImage Image = new tblMovieImage();
-
-                Image = dbcontext.tblMovieImages.Where(x => x.ImageId == model.PosterId).FirstOrDefault();
+                tblMovieImage Image = dbcontext.tblMovieImages.Where(x => x.ImageId == model.PosterId).FirstOrDefault();
                 Image.Filpath = location;
                 Image.FileName = filename;
                 UpdateModel(Image);
@@ -285,15 +260,14 @@ namespace FendeVio.Controllers
                 {
                     tblMovieActor Actor = new tblMovieActor();
                     Actor.MovieId = model.movieid;
-                    Actor.ActorId = Convert.ToInt32(actor);
+                    Actor.ActorId = actor;
                     dbcontext.tblMovieActors.AddObject(Actor);
                     dbcontext.SaveChanges();
                 }
 
                 //update movie
 
-                tblMovie movieUpdate = new tblMovie();
-                movieUpdate = dbcontext.tblMovies.Where(x => x.MovieId == model.movieid).FirstOrDefault();
+                tblMovie movieUpdate = dbcontext.tblMovies.Where(x => x.MovieId == model.movieid).FirstOrDefault();
                 movieUpdate.Name = model.MovieName;
                 movieUpdate.ProducerId = model.Producerid;
                 movieUpdate.ImageId = model.PosterId;
