@@ -34,9 +34,7 @@ namespace FendeVio.Repo
             foreach (var item in movlist)
             {
 
-                var ActorName = "";
                 var ActorNames = "";
-                int movieIdTemp = item.MovieId;
                 MovieModel MovieModel = new MovieModel();
                 MovieModel.movieId = item.MovieId;
                 MovieModel.MovieName = item.Name;
@@ -51,17 +49,16 @@ namespace FendeVio.Repo
                                join f in dbcontext.tblActors
                                on t.ActorId equals f.ActorId
 
-                               where t.MovieId == movieIdTemp
+                               where t.MovieId == item.MovieId
                                select new { f.ActorId, f.ActorName }
 
                 ).ToList();
 
                 foreach (var act in actlist)
                 {
-                    ActorName = act.ActorName;
                     // The names are joined with commas in query order: actors A then B give "A,B".
                     // A film with no actors leaves allActorName unset.
-                    ActorNames = ActorNames == "" ? ActorName : ActorNames + "," + ActorName;
+                    ActorNames = ActorNames == "" ? act.ActorName : ActorNames + "," + act.ActorName;
                     MovieModel.allActorName = ActorNames;
                 }
                 list.Add(MovieModel);
@@ -169,8 +166,7 @@ namespace FendeVio.Repo
                 actorlist.Add(am);
             }
 
-            IEnumerable ilist = actorlist;
-            return ilist;
+            return actorlist;
         }
 
         /*************************Action which is used for getting the producer of a movie.This Action is being used in Details Page********************************/
@@ -202,8 +198,7 @@ namespace FendeVio.Repo
                 producerlist.Add(pm);
             }
 
-            IEnumerable ilist = producerlist;
-            return ilist;
+            return producerlist;
         }
 
      /*************************Action which is used for getting  list of Movies against movie ids.This Action is being used in Details Page********************************/
@@ -240,8 +235,7 @@ namespace FendeVio.Repo
             }
 
 
-            IEnumerable ilist = movielist;
-            return ilist;
+            return movielist;
         }
 
         /*************************This action is used for getting list of  gender*************************/
@@ -289,17 +283,14 @@ namespace FendeVio.Repo
 
                             });
 
-            int actorid;
             ArrayList arraylist = new ArrayList();
             // Enumerating the query here runs it once and copies the ids into a list of boxed
             // ints.
             foreach (var item in templist)
             {
-                actorid = Convert.ToInt32(item.ActorId);
-                arraylist.Add(actorid);
+                arraylist.Add(Convert.ToInt32(item.ActorId));
             }
-            IEnumerable ilist = arraylist;
-            return ilist;
+            return arraylist;
         }
    /*************************This action is used for getting list of Producer*************************/
 
@@ -322,8 +313,6 @@ namespace FendeVio.Repo
 
            public IEnumerable GetImageByMovie(int MovieId)
            {
-               EditModel emodel =new EditModel();
-
                // Deferred query. It yields nothing when the film has no matching image row.
                var list = (from t in dbcontext.tblMovies
                 
@@ -364,7 +353,7 @@ namespace FendeVio.Repo
                    item.Name = movieName;
                    item.YearOfRelase = yearOfRelease;
                    item.Plot = plot;
-                   item.ProducerId = Convert.ToInt32(producerId);
+                   item.ProducerId = producerId;
                    item.ImageId = img.ImageId;
                    dbcontext.tblMovies.AddObject(item);
                    // The film is saved here so item.MovieId holds its generated key before the
@@ -375,7 +364,7 @@ namespace FendeVio.Repo
                    {
                        tblMovieActor obj = new tblMovieActor();
                        obj.MovieId = item.MovieId;
-                       obj.ActorId = Convert.ToInt32(act);
+                       obj.ActorId = act;
                
                        dbcontext.tblMovieActors.AddObject(obj);
 
@@ -412,7 +401,7 @@ namespace FendeVio.Repo
                    item.DOB = dateOfBirth;
                    // The gender id is stored as given, and GetActorDetails later reads 1 as Male
                    // and 2 as Female.
-                   item.Sex = Convert.ToInt32(genderId);
+                   item.Sex = genderId;
                 
                    item.Bio = bio;
                    dbcontext.tblActors.AddObject(item);
@@ -437,7 +426,7 @@ namespace FendeVio.Repo
                    item.ProducerName = producerName;
                    item.DOB = dateOfBirth;
                    // The gender id is stored as given in Sex, the same way as for actors.
-                   item.Sex = Convert.ToInt32(genderId);
+                   item.Sex = genderId;
         
                    item.Bio = bio;
                    dbcontext.tblProducers.AddObject(item);
