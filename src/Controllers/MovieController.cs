@@ -289,6 +289,10 @@ namespace FendeVio.Controllers
                 HttpContext.Session["Message"] = "We are sorry for inconvenience cause we will fix as early as possible";
                 return RedirectToAction("Index");
             }
+            finally
+            {
+                dbcontext.Connection.Close();
+            }
         }
       
       /*method for getting the movie id which is to be edited*/
